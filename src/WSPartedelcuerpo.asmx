@@ -1,0 +1,1 @@
+<%@ WebService Language="VB" CodeBehind="~/App_Code/WSPartedelcuerpo.vb" Class="WSPartedelcuerpo" %>
