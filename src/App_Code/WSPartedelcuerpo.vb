@@ -1,7 +1,6 @@
 Imports System.Data.Odbc
 Imports System.Web.Services
 Imports System.Web.Script.Services
-Imports System.Web.Configuration
 
 <WebService(Namespace:="http://tempuri.org/")> _
 <ScriptService()> _
@@ -12,9 +11,8 @@ Public Class WSPartedelcuerpo
     <WebMethod()> _
     Public Function SubPartedelcuerpoDatos() As List(Of Partedelcuerpo)
         Dim lista As New List(Of Partedelcuerpo)
-        Using conexion As New OdbcConnection(WebConfigurationManager.ConnectionStrings("clinica").ConnectionString)
-            conexion.Open()
-            Dim comando As New OdbcCommand("SELECT idpartedelcuerpo, nombre FROM partedelcuerpo ORDER BY nombre", conexion)
+        Dim comando As OdbcCommand = ordena("SELECT idpartedelcuerpo, nombre FROM partedelcuerpo ORDER BY nombre")
+        Using comando.Connection
             Dim lector As OdbcDataReader = comando.ExecuteReader()
             While lector.Read()
                 lista.Add(New Partedelcuerpo With {.idpartedelcuerpo = lector.GetInt32(0), .nombre = lector.GetString(1)})

@@ -1,0 +1,1 @@
+<%@ WebService Language="VB" CodeBehind="~/App_Code/WSSintoma.vb" Class="WSSintoma" %>
