@@ -11,12 +11,11 @@ if [ "$(sql "SELECT 1 FROM pg_database WHERE datname = 'clinica'")" != 1 ]; then
 fi
 
 # servidores anteriores fuera
-[ -f /tmp/clinica-mono.pid ] && kill "$(cat /tmp/clinica-mono.pid)" 2>/dev/null || true
-nginx -p "$PWD" -c nginx.conf -s stop 2>/dev/null || true
+pkill -f fastcgi-mono-server4 || true
+pkill -f -- '-c nginx.conf' || true
 sleep 1
 PATH="$PWD/stubs:$PATH" nohup fastcgi-mono-server4 --applications=/:"$PWD/src" --socket=tcp:127.0.0.1:9000 \
     >/tmp/clinica-mono.log 2>&1 &
-echo $! >/tmp/clinica-mono.pid
 nginx -p "$PWD" -c nginx.conf
 
 # la primera peticion compila el VB
