@@ -71,9 +71,13 @@ const formulario = () => pagina.evaluate(() => ({
     botones: $('.submit_linkizquierda input:visible').map(function () { return this.value; }).get()
 }));
 
-// cuantos sintomas hay en la base, por el servicio
-const total = () => pagina.evaluate(async () => (await $.ajax({ type: 'POST', url: '../WSSintoma.asmx/ConsultaSintoma',
-    data: JSON.stringify({ busqueda: '' }), contentType: 'application/json; charset=utf-8', dataType: 'json' })).d.length);
+// llama a un metodo de WSSintoma como lo hace la pagina y devuelve msg.d
+const servicio = (metodo, datos) => pagina.evaluate(async ([metodo, datos]) => (await $.ajax({ type: 'POST',
+    url: '../WSSintoma.asmx/' + metodo, data: JSON.stringify(datos), contentType: 'application/json; charset=utf-8',
+    dataType: 'json' })).d, [metodo, datos]);
+
+// cuantos sintomas hay en la base
+const total = async () => (await servicio('ConsultaSintoma', { busqueda: '' })).length;
 
 test('Guardar dos síntomas', async () => {
     assert.match(await guardar(tos, 'sin flema', 'Tórax', 'alta'), /guardado/);
@@ -130,9 +134,8 @@ test('Guardar sin NOMBRE muestra error y no guarda', async () => {
 
 test('SintomaGuardar con una parte del cuerpo que no existe responde ERROR y no guarda', async () => {
     const antes = await total();
-    const d = await pagina.evaluate(async () => (await $.ajax({ type: 'POST', url: '../WSSintoma.asmx/SintomaGuardar',
-        data: JSON.stringify({ descripcion: 'Fiebre', idpartedelcuerpo: '-1', idsubpartedelcuerpo: '0', prioridad: '',
-            femenino: 1, masculino: 1, observaciones: 'x' }), contentType: 'application/json; charset=utf-8', dataType: 'json' })).d);
+    const d = await servicio('SintomaGuardar', { descripcion: 'Fiebre', idpartedelcuerpo: '-1', idsubpartedelcuerpo: '0',
+        prioridad: '', femenino: 1, masculino: 1, observaciones: 'x' });
     assert.strictEqual(d.length, 1);
     assert.match(d[0].mensaje, /^ERROR/);
     assert.strictEqual(await total(), antes);
